@@ -216,32 +216,32 @@ namespace ixriNor
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-			System.Guid tmp2;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+			System.Guid interfaceId;
 			// The 16 bytes form the interface id the connection point is looked up by; they are
 			// passed to the Guid constructor as they stand.
-			byte[] tmp3 = new byte[16];
-			tmp3[0] = 29;
-			tmp3[1] = 211;
-			tmp3[2] = 217;
-			tmp3[3] = 189;
-			tmp3[4] = 159;
-			tmp3[5] = 13;
-			tmp3[6] = 113;
-			tmp3[7] = 72;
-			tmp3[8] = 143;
-			tmp3[9] = 79;
-			tmp3[10] = 34;
-			tmp3[11] = 8;
-			tmp3[12] = 175;
-			tmp3[13] = 177;
-			tmp3[14] = 108;
-			tmp3[15] = 71;
-			tmp2 = new System.Guid(tmp3);
+			byte[] interfaceIdBytes = new byte[16];
+			interfaceIdBytes[0] = 29;
+			interfaceIdBytes[1] = 211;
+			interfaceIdBytes[2] = 217;
+			interfaceIdBytes[3] = 189;
+			interfaceIdBytes[4] = 159;
+			interfaceIdBytes[5] = 13;
+			interfaceIdBytes[6] = 113;
+			interfaceIdBytes[7] = 72;
+			interfaceIdBytes[8] = 143;
+			interfaceIdBytes[9] = 79;
+			interfaceIdBytes[10] = 34;
+			interfaceIdBytes[11] = 8;
+			interfaceIdBytes[12] = 175;
+			interfaceIdBytes[13] = 177;
+			interfaceIdBytes[14] = 108;
+			interfaceIdBytes[15] = 71;
+			interfaceId = new System.Guid(interfaceIdBytes);
 			// Asks the container for the connection point matching that interface id; the result
-			// comes back through the out parameter and is then cast to the field's type.
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			// comes back through the out parameter and is stored in the field.
+			m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
