@@ -260,16 +260,16 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
 				// Advise comes before the handler and the list are touched. If it throws, no sink
 				// is added to the list and no handler is stored.
-				m_ConnectionPoint.Advise(tmp, out tmp2);
+				m_ConnectionPoint.Advise(sink, out cookie);
 				// The cookie is saved on the sink so the matching remove can pass it to Unadvise
 				// later.
-				tmp.m_dwCookie = tmp2;
-				tmp.m_SendReceiveStartedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				sink.m_dwCookie = cookie;
+				sink.m_SendReceiveStartedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -288,23 +288,23 @@ namespace ixriNor
 				{
 					// Count is read before the loop. The break right after RemoveAt keeps the loop
 					// from reading past the shortened list.
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_SendReceiveStartedDelegate &&
 							    helper.m_SendReceiveStartedDelegate.Equals(handler))
 							{
 								// The sink is dropped from the list first and then detached from
 								// COM using its stored cookie.
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								// The count was taken before the removal, so a value of 1 means
 								// the list is now empty. Example: handlers A then B give [sA, sB];
 								// removing B sees 2 and keeps the connection point; removing A
 								// then sees 1 and releases it.
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									// Releasing and nulling the connection point and the list
 									// makes the next add call Init again for a fresh lookup.
@@ -334,12 +334,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_SendReceiveEndedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_SendReceiveEndedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -353,20 +353,20 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_SendReceiveEndedDelegate &&
 							    helper.m_SendReceiveEndedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								// The count includes sinks of every event. With one
 								// SendReceiveStarted sink and one SendReceiveEnded sink, removing
 								// either sees 2 and keeps the connection point.
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -392,12 +392,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_UpdateAccountsFromWebServiceStartedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_UpdateAccountsFromWebServiceStartedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -411,17 +411,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_UpdateAccountsFromWebServiceStartedDelegate &&
 							    helper.m_UpdateAccountsFromWebServiceStartedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -447,12 +447,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_UpdateAccountsFromWebServiceFinishedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_UpdateAccountsFromWebServiceFinishedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -465,17 +465,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_UpdateAccountsFromWebServiceFinishedDelegate &&
 							    helper.m_UpdateAccountsFromWebServiceFinishedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -501,12 +501,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_TransactionAddedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_TransactionAddedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -520,17 +520,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_TransactionAddedDelegate &&
 							    helper.m_TransactionAddedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -556,12 +556,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_TransactionUpdatedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_TransactionUpdatedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -576,17 +576,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_TransactionUpdatedDelegate &&
 							    helper.m_TransactionUpdatedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -612,12 +612,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_TransactionRemovedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_TransactionRemovedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -631,17 +631,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_TransactionRemovedDelegate &&
 							    helper.m_TransactionRemovedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -667,12 +667,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_TransactionItemAddedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_TransactionItemAddedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -686,17 +686,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_TransactionItemAddedDelegate &&
 							    helper.m_TransactionItemAddedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -721,12 +721,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_TransactionItemUpdatedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_TransactionItemUpdatedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -740,17 +740,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_TransactionItemUpdatedDelegate &&
 							    helper.m_TransactionItemUpdatedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -775,12 +775,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_TransactionItemRemovedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_TransactionItemRemovedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -794,17 +794,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_TransactionItemRemovedDelegate &&
 							    helper.m_TransactionItemRemovedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -829,12 +829,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_StatusUpdateAddedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_StatusUpdateAddedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -848,17 +848,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_StatusUpdateAddedDelegate &&
 							    helper.m_StatusUpdateAddedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
@@ -884,12 +884,12 @@ namespace ixriNor
 				{
 					Init();
 				}
-				_IeTONAModuleInterfaceEvents_SinkHelper tmp = new _IeTONAModuleInterfaceEvents_SinkHelper();
-				int tmp2 = 0;
-				m_ConnectionPoint.Advise(tmp, out tmp2);
-				tmp.m_dwCookie = tmp2;
-				tmp.m_StatusUpdateUpdatedDelegate = handler;
-				m_aEventSinkHelpers.Add(tmp);
+				_IeTONAModuleInterfaceEvents_SinkHelper sink = new _IeTONAModuleInterfaceEvents_SinkHelper();
+				int cookie = 0;
+				m_ConnectionPoint.Advise(sink, out cookie);
+				sink.m_dwCookie = cookie;
+				sink.m_StatusUpdateUpdatedDelegate = handler;
+				m_aEventSinkHelpers.Add(sink);
 			}
 		}
 
@@ -903,17 +903,17 @@ namespace ixriNor
 			{
 				if (m_aEventSinkHelpers != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
+					int count = m_aEventSinkHelpers.Count;
 					{
-						for (int _i = 0; _i < tmp; _i++)
+						for (int i = 0; i < count; i++)
 						{
-							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+							_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (null != helper.m_StatusUpdateUpdatedDelegate &&
 							    helper.m_StatusUpdateUpdatedDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(_i);
+								m_aEventSinkHelpers.RemoveAt(i);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-								if (tmp <= 1)
+								if (count <= 1)
 								{
 									Marshal.ReleaseComObject(m_ConnectionPoint);
 									m_ConnectionPoint = null;
