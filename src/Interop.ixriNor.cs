@@ -948,12 +948,12 @@ namespace ixriNor
 	}
 
 	/// <summary>
-	/// A creatable COM class imported by GUID: type-library flag 2 is FCanCreate and
-	/// class-interface type 0 is None. Its members are implemented by the COM object, not in .NET.
+	/// A creatable COM class imported by GUID. Its members are implemented by the COM object, not
+	/// in .NET.
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport]
-	[System.Runtime.InteropServices.TypeLibType((short) 2)]
-	[System.Runtime.InteropServices.ClassInterface((short) 0)]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[System.Runtime.InteropServices.Guid("6D9E3907-7AC4-4045-94E9-04671F503758")]
 	public class AddressClass : IAddress, Address
 	{
@@ -972,9 +972,9 @@ namespace ixriNor
 	/// through the enumerator below.
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport]
-	[System.Runtime.InteropServices.ClassInterface((short) 0)]
+	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[System.Runtime.InteropServices.Guid("F583A953-25B8-4CBF-9AAC-EE3B32067897")]
-	[System.Runtime.InteropServices.TypeLibType((short) 2)]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	public class AddressesClass : IAddresses, Addresses, System.Collections.IEnumerable
 	{
 		/// <summary>
