@@ -275,10 +275,10 @@ namespace ixriNor
 			{
 				if (m_ConnectionPoint != null)
 				{
-					int tmp = m_aEventSinkHelpers.Count;
-					for (int _i = 0; _i < tmp; _i++)
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
 					{
-						_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[_i];
+						_IeTONAModuleInterfaceEvents_SinkHelper helper = (_IeTONAModuleInterfaceEvents_SinkHelper)m_aEventSinkHelpers[i];
 						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 					}
 					Marshal.ReleaseComObject(m_ConnectionPoint);
